@@ -49,7 +49,7 @@ public class KeyboardHelicopter : MonoBehaviour
             side_ = 0.3f;
         else
             side_ = 0;
-        // Target bank is 0.3*3*bankMaxS, which is 40.5 degrees by default. This write replaces the
+        // Target bank is 0.3*3*bankMaxS, which is 40.5 degrees by default. This write blends with the
         // mouse roll set above.
         float newRotSide = Interpolate(heliModel.rotation.eulerAngles.z, -side_*3*bankMaxS, 2);
         tempRot = heliModel.rotation;
@@ -75,10 +75,10 @@ public class KeyboardHelicopter : MonoBehaviour
         transform.Translate(0, alti, 0);
     }
 
-    public virtual float Interpolate(object from, object to, object factor)
+    public virtual float Interpolate(float from, float to, float factor)
     {
         float cornerEase = 0.1f;
-        return cornerEase;
+        return from + (((to - from) % 360 + 540) % 360 - 180) * factor * cornerEase;
     }
     
     private float mousex;

@@ -18,6 +18,14 @@ public class HelicopterTests
     }
 
     [Fact]
+    public void KeyboardModelPitchesAndBanksTowardTheInputAcrossTheSeam()
+    {
+        var model = Example.Fly("keyboard", "400", "0", "100", "right").GetComponent<KeyboardHelicopter>().heliModel;
+        Assert.InRange(model.rotation.eulerAngles.x, 339f, 341f);
+        Assert.InRange(model.rotation.eulerAngles.z, 337f, 338f);
+    }
+
+    [Fact]
     public void CursorOutsideTheWindowCountsAsAtItsEdge()
     {
         Assert.Equal(Position("keyboard", "800", "600", "100"), Position("keyboard", "5000", "9000", "100"));
