@@ -36,11 +36,11 @@ public class MouseHelicopter : MonoBehaviour
         side *= 0.995f;
         side += side_ * 0.005f;
         transform.Translate(side, 0, 0);
-        var inhexa = Input.GetAxis("Vertical");
+        var vertical = Input.GetAxis("Vertical");
         float alti_ = 0f;
         // Only upward input climbs, and it makes the body kinematic; nothing here switches that
         // back.
-        if (inhexa > 0f)
+        if (vertical > 0f)
         {
             alti_ = 0.5f * Input.GetAxis("Vertical");
             GetComponent<Rigidbody>().isKinematic = true;
